@@ -1549,21 +1549,22 @@ namespace PokerTimer
 
             path = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-            if (!Directory.Exists(path + @"\Tablewright"))
+            // Mono on Linux takes "\" as part of a file name, so folders are joined portably.
+            if (!Directory.Exists(Path.Combine(path, "Tablewright")))
             {
-                Directory.CreateDirectory(path + @"\Tablewright");
+                Directory.CreateDirectory(Path.Combine(path, "Tablewright"));
             }
 
-            path = path + @"\Tablewright";
+            path = Path.Combine(path, "Tablewright");
 
-            _imagePath = path + @"\Images";
+            _imagePath = Path.Combine(path, "Images");
 
-            if (!Directory.Exists(path + @"\Images"))
+            if (!Directory.Exists(_imagePath))
             {
-                Directory.CreateDirectory(path + @"\Images");
+                Directory.CreateDirectory(_imagePath);
             }
 
-            var downloadPath = path + @"\Images\images_win.txt";
+            var downloadPath = Path.Combine(_imagePath, "images_win.txt");
             text = "";
             try
             {
@@ -1582,7 +1583,7 @@ namespace PokerTimer
                 {
                     try
                     {
-                        File.Delete(_imagePath + @"\image" + i + ".img");
+                        File.Delete(Path.Combine(_imagePath, "image" + i + ".img"));
                     }
                     catch (Exception)
                     {
@@ -1600,7 +1601,7 @@ namespace PokerTimer
                 {
                     if (lines[i] != "")
                     {
-                        filename = path + @"\Images\image";
+                        filename = Path.Combine(_imagePath, "image");
                         try
                         {
                             // Files are numbered by line index, so empty lines leave gaps in the
@@ -1620,8 +1621,8 @@ namespace PokerTimer
 
             // The two built-in pictures are always written, so the slideshow list is never empty
             // even offline.
-            pic1.Image.Save(_imagePath + @"\00image1.img", System.Drawing.Imaging.ImageFormat.Jpeg);
-            pic2.Image.Save(_imagePath + @"\01image2.img", System.Drawing.Imaging.ImageFormat.Jpeg);
+            pic1.Image.Save(Path.Combine(_imagePath, "00image1.img"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            pic2.Image.Save(Path.Combine(_imagePath, "01image2.img"), System.Drawing.Imaging.ImageFormat.Jpeg);
 
             // Every file in the folder enters the rotation.
             _images = Directory.GetFiles(_imagePath, "*.*");

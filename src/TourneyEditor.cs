@@ -209,6 +209,10 @@ namespace PokerTimer
             try
             {
                 this.InitializeComponent();
+                // Mono clears a DataMember that the DataSet in BeginInit did not hold yet.
+                bs.DataMember = "tourneys";
+                relation1BindingSource.DataMember = "Relation1";
+                relation2BindingSource.DataMember = "Relation2";
                 fInitialised = true;
             }
             finally
@@ -1297,8 +1301,11 @@ namespace PokerTimer
             string priv_dir = null;
 
             priv_dir = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            priv_dir = priv_dir + "\\ELLERA";
-            _filename = priv_dir + "\\ELLERA.xml";
+            // Mono on Linux takes "\" as part of a file name, so folders are joined portably.
+            priv_dir = System.IO.Path.Combine(priv_dir, "ELLERA");
+            _filename = System.IO.Path.Combine(priv_dir, "ELLERA.xml");
+            // PLay writes the file here, and nothing else makes the folder on a new machine.
+            System.IO.Directory.CreateDirectory(priv_dir);
 
             // ReadXml fills the typed schema set up in InitializeComponent. Without a file, the
             // built-in structures are generated instead.
@@ -1310,6 +1317,15 @@ namespace PokerTimer
             {
                 newDataSet();
             }
+            // Mono keeps the relation sources on an empty list until they are reset, matches grid
+            // columns only on a new bind, and raises DataBindingComplete only then.
+            bs.ResetBindings(true);
+            payoutGrid.DataSource = null;
+            blindsGrid.DataSource = null;
+            payoutGrid.DataSource = relation1BindingSource;
+            blindsGrid.DataSource = relation2BindingSource;
+            payoutGridUpdate();
+            blindsGridUpdate();
             editTable.Dock = DockStyle.Fill;
             editTable.Visible = true;
         }
