@@ -1963,6 +1963,7 @@ namespace PokerTimer
             {
                 ted.Tag = "";
                 _level = 1;
+                _onBreak = false;
                 Text = ted.Title;
 
                 getLevel();

@@ -1337,10 +1337,44 @@ namespace PokerTimer
 
         void payoutGrid_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-            // Once the user types into the new-row line, the grid appends a fresh one. The row
-            // being filled is then at RowCount - 2 with rank RowCount - 1. For example, with three
-            // places RowCount becomes 5 and the new place is rank 4.
-            payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[0].Value = payoutGrid.RowCount - 1;
+            addedRow(payoutGrid, relation1BindingSource, e.Row, delegate
+            {
+                // Once the user types into the new-row line, the grid appends a fresh one. The row
+                // being filled is then at RowCount - 2 with rank RowCount - 1. For example, with three
+                // places RowCount becomes 5 and the new place is rank 4.
+                payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[0].Value = payoutGrid.RowCount - 1;
+                // Mono keeps the place even when nothing is typed, so its share starts at 0.
+                payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[1].Value = "0";
+                payoutGridUpdate();
+            });
+        }
+
+        /// <summary>
+        /// Mono raises UserAddedRow as soon as the new-row line is entered, and throws when an edit
+        /// ends on the uncommitted row it added. Entered with the mouse, the line passed is that
+        /// row. Entered from the keyboard, Mono has added a second, uncommitted row, passes an
+        /// unbound line and is not done yet, so the second row is dropped once it is. Either way
+        /// this leaves one new row, committed, at RowCount - 2 above the new-row line, and fills it.
+        /// </summary>
+        private void addedRow(DataGridView grid, BindingSource source, DataGridViewRow row, MethodInvoker fill)
+        {
+            if (row.DataBoundItem == null)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    source.CancelEdit();
+                    fill();
+                    source.EndEdit();
+                });
+            }
+            else
+            {
+                source.EndEdit();
+                grid.AllowUserToAddRows = false;
+                grid.AllowUserToAddRows = true;
+                fill();
+                source.EndEdit();
+            }
         }
 
         private void payoutGrid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -1360,6 +1394,8 @@ namespace PokerTimer
             {
                 payoutGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0";
             }
+            // Mono raises DataBindingComplete only on a new bind, so the total follows each edit.
+            payoutGridUpdate();
         }
 
         void blindsGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
@@ -1368,17 +1404,20 @@ namespace PokerTimer
         }
         void blindsGrid_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-            int i;
-            int rows = blindsGrid.RowCount;
-
-            blindsGrid.Rows[rows - 2].Cells[0].Value = rows - 1;
-
-            // Zeroes every data column so a new level never has empty cells for the level readers
-            // to meet.
-            for (i = 1; i < blindsGrid.ColumnCount; i++)
+            addedRow(blindsGrid, relation2BindingSource, e.Row, delegate
             {
-                blindsGrid.Rows[rows - 2].Cells[i].Value = "0";
-            }
+                int i;
+                int rows = blindsGrid.RowCount;
+
+                blindsGrid.Rows[rows - 2].Cells[0].Value = rows - 1;
+
+                // Zeroes every data column so a new level never has empty cells for the level readers
+                // to meet.
+                for (i = 1; i < blindsGrid.ColumnCount; i++)
+                {
+                    blindsGrid.Rows[rows - 2].Cells[i].Value = "0";
+                }
+            });
         }
 
         void blindsGrid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -1549,19 +1588,12 @@ namespace PokerTimer
         
         void deleteTourney_Click(object sender, EventArgs e)
         {
-            // Built-in structures cannot be deleted. The bound child rows are removed before the
-            // tourney itself.
+            // Built-in structures cannot be deleted. The constraints' cascade removes the tourney's
+            // payout and blinds rows with it.
             if (tourneyGrid.CurrentRow.Index > 11)
             {
-                while (blindsGrid.Rows.Count-1 > 0)
-                {
-                    blindsGrid.Rows.Remove(blindsGrid.Rows[0]);
-                }
-                while (payoutGrid.Rows.Count-1 > 0)
-                {
-                    payoutGrid.Rows.Remove(payoutGrid.Rows[0]);
-                }
-                tourneyGrid.Rows.Remove(tourneyGrid.CurrentRow);
+                // Mono removes only the grid's row, not the data, so it goes through the source.
+                bs.RemoveCurrent();
             }
         }
 
@@ -1594,6 +1626,9 @@ namespace PokerTimer
                 cashAdded.Enabled = false;
                 currency.Enabled = false;
             }
+            // Mono raises no DataBindingComplete when the child lists follow the selection.
+            payoutGridUpdate();
+            blindsGridUpdate();
         }
 
         void usePoints_CheckedChanged(object sender, EventArgs e)
@@ -1629,7 +1664,8 @@ namespace PokerTimer
             {
                 blindsGrid.AllowUserToDeleteRows = false; // turn off this trigger
 
-                blindsGrid.Rows.RemoveAt(blindsGrid.CurrentRow.Index);
+                // Mono removes only the grid's row, not the data, so it goes through the source.
+                relation2BindingSource.RemoveAt(blindsGrid.CurrentRow.Index);
 
                 blindsGrid.AllowUserToDeleteRows = true; // turn it back on
 
@@ -1649,9 +1685,11 @@ namespace PokerTimer
                 // level from the end back to newlevel + 1 takes the values of the one above. With
                 // levels A, B, C and B current, B and C move down one place and index 1 becomes
                 // the zeroed new level.
-                relation2BindingSource.AddNew();
+                // Mono places a row from AddNew before the new-row line and never commits it, so the
+                // row goes to the table for the current tourney.
+                ds.Tables["blinds"].Rows.Add(new object[] { null, ((DataRowView)bs.Current)["id"], 0, 0, 0, 0, 0 });
 
-                for (row = blindsGrid.Rows.Count - 1; row > newlevel; row--)
+                for (row = relation2BindingSource.Count - 1; row > newlevel; row--)
                 {
                     // Column 0 is the displayed level number, so only ante, small, big, time and
                     // break move. Id and pid stay with each row.
