@@ -213,6 +213,12 @@ namespace PokerTimer
                 bs.DataMember = "tourneys";
                 relation1BindingSource.DataMember = "Relation1";
                 relation2BindingSource.DataMember = "Relation2";
+                // Mono adds a place as soon as the new-row line is entered, so its share starts at
+                // 0 rather than empty, and it raises DataBindingComplete only on a new bind, so the
+                // ranks, levels and total follow each removed row here.
+                dataColumn46.DefaultValue = 0;
+                payoutGrid.RowsRemoved += delegate { payoutGridUpdate(); };
+                blindsGrid.RowsRemoved += delegate { blindsGridUpdate(); };
                 fInitialised = true;
             }
             finally
@@ -1157,7 +1163,8 @@ namespace PokerTimer
             if (bs.Position > 11)
             {
                 payoutGrid.Columns[1].ReadOnly = false;
-                payoutGrid.AllowUserToDeleteRows = true;
+                // Mono's Delete key never raises UserDeletingRow, so the last place is kept here.
+                payoutGrid.AllowUserToDeleteRows = payoutGrid.RowCount > 2;
             }
             else
             {
@@ -1218,7 +1225,8 @@ namespace PokerTimer
                 blindsGrid.Columns[3].ReadOnly = false;
                 blindsGrid.Columns[4].ReadOnly = false;
                 blindsGrid.Columns[5].ReadOnly = false;
-                blindsGrid.AllowUserToDeleteRows = true;
+                // Mono's Delete key never raises UserDeletingRow, so the last level is kept here.
+                blindsGrid.AllowUserToDeleteRows = blindsGrid.RowCount > 2;
             }
             else
             {
@@ -1343,8 +1351,6 @@ namespace PokerTimer
                 // being filled is then at RowCount - 2 with rank RowCount - 1. For example, with three
                 // places RowCount becomes 5 and the new place is rank 4.
                 payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[0].Value = payoutGrid.RowCount - 1;
-                // Mono keeps the place even when nothing is typed, so its share starts at 0.
-                payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[1].Value = "0";
                 payoutGridUpdate();
             });
         }
