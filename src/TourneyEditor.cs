@@ -215,10 +215,10 @@ namespace PokerTimer
                 relation2BindingSource.DataMember = "Relation2";
                 // Mono adds a place as soon as the new-row line is entered, so its share starts at
                 // 0 rather than empty, and it raises DataBindingComplete only on a new bind, so the
-                // ranks, levels and total follow each removed row here.
+                // ranks, levels and total follow each removed row here, until the grids go.
                 dataColumn46.DefaultValue = 0;
-                payoutGrid.RowsRemoved += delegate { payoutGridUpdate(); };
-                blindsGrid.RowsRemoved += delegate { blindsGridUpdate(); };
+                payoutGrid.RowsRemoved += delegate { if (!Disposing) payoutGridUpdate(); };
+                blindsGrid.RowsRemoved += delegate { if (!Disposing) blindsGridUpdate(); };
                 fInitialised = true;
             }
             finally

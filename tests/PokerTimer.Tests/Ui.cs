@@ -56,6 +56,44 @@ namespace PokerTimer.Tests
             Application.DoEvents();
         }
 
+        public static DataGridView Grid(Control root, string name)
+        {
+            return Find<DataGridView>(root, name);
+        }
+
+        /// <summary>
+        /// Types into a text box and leaves it, which hands the text to its binding.
+        /// </summary>
+        public static void Enter(Control root, string name, string text)
+        {
+            var box = Find<TextBox>(root, name);
+            box.Focus();
+            box.Text = text;
+            box.Parent.SelectNextControl(box, true, true, true, true);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Puts the current cell on a row, as a click on it does.
+        /// </summary>
+        public static void Select(DataGridView grid, int row, int column = 1)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types text into a cell and ends the edit, as a user does in the grid.
+        /// </summary>
+        public static void Type(DataGridView grid, int row, int column, string text)
+        {
+            Select(grid, row, column);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
         /// <summary>
         /// Raises a private handler, such as a timer's Tick, without waiting for real time.
         /// </summary>
