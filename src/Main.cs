@@ -1812,6 +1812,14 @@ namespace PokerTimer
             }
             catch (Exception)
             {
+                try
+                {
+                    // Mono on Linux never hands a URL on to the desktop's opener, so xdg-open gets it.
+                    System.Diagnostics.Process.Start("xdg-open", "http://www.tablewright.example/");
+                }
+                catch (Exception)
+                {
+                }
             }
         }
         private void FullScreen(object sender, EventArgs e)
