@@ -219,6 +219,8 @@ namespace PokerTimer
                 dataColumn46.DefaultValue = 0;
                 payoutGrid.RowsRemoved += delegate { if (!Disposing) payoutGridUpdate(); };
                 blindsGrid.RowsRemoved += delegate { if (!Disposing) blindsGridUpdate(); };
+                payoutGrid.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) leaveLastRow(payoutGrid); };
+                blindsGrid.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) leaveLastRow(blindsGrid); };
                 fInitialised = true;
             }
             finally
@@ -1662,6 +1664,22 @@ namespace PokerTimer
             this.Visible = false;
         }
 
+        /// <summary>
+        /// Mono moves the current cell onto a broken new-row line when the last row under it is
+        /// removed, and throws at the next move. So before the last row goes the current cell moves
+        /// up, and the row stays selected for the Delete key.
+        /// </summary>
+        private void leaveLastRow(DataGridView grid)
+        {
+            int last = grid.RowCount - 2;
+            if (last > 0 && grid.CurrentCell != null && grid.CurrentCell.RowIndex == last)
+            {
+                grid.CurrentCell = grid.Rows[last - 1].Cells[1];
+                grid.ClearSelection();
+                grid.Rows[last].Selected = true;
+            }
+        }
+
         private void deleteLevel_Click(object sender, EventArgs e)
         {
             // RowCount includes the new-row line, so 2 means one level. That last level is never
@@ -1671,7 +1689,9 @@ namespace PokerTimer
                 blindsGrid.AllowUserToDeleteRows = false; // turn off this trigger
 
                 // Mono removes only the grid's row, not the data, so it goes through the source.
-                relation2BindingSource.RemoveAt(blindsGrid.CurrentRow.Index);
+                int level = blindsGrid.CurrentRow.Index;
+                leaveLastRow(blindsGrid);
+                relation2BindingSource.RemoveAt(level);
 
                 blindsGrid.AllowUserToDeleteRows = true; // turn it back on
 

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -113,23 +112,28 @@ namespace PokerTimer.Tests
                 Assert.Equal(4, payout.Rows[3].Cells[0].Value);
                 Assert.Equal(5, payout.Rows[3].Cells[1].Value);
 
-                var deleteKey = typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic);
-                for (int i = 0; i < 4; i++)
+                Ui.Delete(payout, 3);
+                Assert.Equal(3, payout.RowCount - 1);
+                for (int i = 0; i < 3; i++)
                 {
-                    Ui.Select(payout, 0);
-                    payout.Rows[0].Selected = true;
-                    deleteKey.Invoke(payout, new object[] { Keys.Delete });
-                    Application.DoEvents();
+                    Ui.Delete(payout, 0);
                 }
                 Assert.Equal(1, payout.RowCount - 1);
                 Assert.Equal(1, payout.Rows[0].Cells[0].Value);
-                Assert.Equal(5, payout.Rows[0].Cells[1].Value);
+                Assert.Equal(20, payout.Rows[0].Cells[1].Value);
 
-                for (int i = 0; i < 17; i++)
+                Ui.Select(blinds, 16);
+                Ui.Click(main, "deleteLevel");
+                for (int i = 0; i < 16; i++)
                 {
                     Ui.Select(blinds, 0);
                     Ui.Click(main, "deleteLevel");
                 }
+                Assert.Equal(1, blinds.RowCount - 1);
+                Assert.Equal("1 0 200000 400000 20 0", Level(blinds, 0));
+
+                Ui.Select(Ui.Grid(main, "tourneyGrid"), 0, 0);
+                Ui.Select(Ui.Grid(main, "tourneyGrid"), 12, 0);
                 Assert.Equal(1, blinds.RowCount - 1);
             }
         }

@@ -83,6 +83,17 @@ namespace PokerTimer.Tests
         }
 
         /// <summary>
+        /// Presses Delete on a row of the grid.
+        /// </summary>
+        public static void Delete(DataGridView grid, int row)
+        {
+            Select(grid, row);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// Types text into a cell and ends the edit, as a user does in the grid.
         /// </summary>
         public static void Type(DataGridView grid, int row, int column, string text)
@@ -95,13 +106,33 @@ namespace PokerTimer.Tests
         }
 
         /// <summary>
+        /// A private part of the window that no control shows, such as a timer.
+        /// </summary>
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        /// <summary>
         /// Raises a private handler, such as a timer's Tick, without waiting for real time.
         /// </summary>
-        public static void Raise(object target, string handler)
+        public static void Raise(object target, string handler, int times = 1)
         {
-            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(target, new object[] { null, EventArgs.Empty });
+            for (int i = 0; i < times; i++)
+            {
+                target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(target, new object[] { null, EventArgs.Empty });
+            }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Moves the tracker under the clock to a second of the level, as a drag does.
+        /// </summary>
+        public static void Seek(Main main, int second)
+        {
+            Find<TrackBar>(main, "tracker").Value = second;
+            Raise(main, "tracker_Scroll");
         }
     }
 }
