@@ -48,6 +48,7 @@ namespace PokerTimer.Tests
                 Assert.Equal(10, payout.RowCount - 1);
                 Assert.Equal(10, payout.Rows[9].Cells[0].Value);
                 Assert.Equal("Total: 275 Points", total.Text);
+                Assert.Equal("1 0 25 50 20 0", Level(Ui.Grid(main, "blindsGrid"), 0));
                 Assert.False(Ui.Find<Control>(main, "tourneyTitle").Enabled);
                 Assert.True(payout.Columns[1].ReadOnly);
                 Assert.True(Ui.Grid(main, "blindsGrid").Columns[1].ReadOnly);
