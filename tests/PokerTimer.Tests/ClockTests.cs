@@ -60,8 +60,7 @@ namespace PokerTimer.Tests
                 Assert.Equal("Level 2", Ui.Text(main, "levelLabel"));
                 Assert.Equal("00:20:00", Ui.Text(main, "clock"));
 
-                Ui.Click(main, "levelUp");
-                Ui.Click(main, "levelUp");
+                Ui.Click(main, "levelUp", 2);
                 Ui.Seek(main, 1200);
                 Ui.Raise(main, "clockTimer_Tick");
                 Assert.Equal("Level 4 - Break", Ui.Text(main, "levelLabel"));
@@ -89,10 +88,7 @@ namespace PokerTimer.Tests
         {
             using (var main = Ui.Start())
             {
-                for (int i = 0; i < 3; i++)
-                {
-                    Ui.Click(main, "levelUp");
-                }
+                Ui.Click(main, "levelUp", 3);
                 Assert.Equal("Level 4", Ui.Text(main, "levelLabel"));
                 Assert.Equal("200/400", Ui.Text(main, "blinds"));
                 Assert.Equal("Next: 20 min   0 | 400/800", Ui.Text(main, "next"));
@@ -110,15 +106,9 @@ namespace PokerTimer.Tests
                 Assert.Equal("Level 4", Ui.Text(main, "levelLabel"));
                 Assert.Equal("00:20:00", Ui.Text(main, "clock"));
 
-                for (int i = 0; i < 20; i++)
-                {
-                    Ui.Click(main, "levelDown");
-                }
+                Ui.Click(main, "levelDown", 20);
                 Assert.Equal("Level 1", Ui.Text(main, "levelLabel"));
-                for (int i = 0; i < 30; i++)
-                {
-                    Ui.Click(main, "levelUp");
-                }
+                Ui.Click(main, "levelUp", 30);
                 Assert.Equal("Level 16", Ui.Text(main, "levelLabel"));
                 Assert.Equal("Final Level", Ui.Text(main, "next"));
                 Assert.Equal("200000/400000", Ui.Text(main, "blinds"));
@@ -130,8 +120,7 @@ namespace PokerTimer.Tests
         {
             using (var main = Ui.Start())
             {
-                Ui.Click(main, "levelUp");
-                Ui.Click(main, "levelUp");
+                Ui.Click(main, "levelUp", 2);
                 Ui.Seek(main, 900);
                 Assert.Equal("00:05:00", Ui.Text(main, "clock"));
                 Assert.Equal("Next Break: 25 min", Ui.Text(main, "breakLabel"));
@@ -175,11 +164,9 @@ namespace PokerTimer.Tests
                 Assert.Equal("1/2", Ui.Text(main, "players"));
                 Ui.Click(main, "entriesDown");
                 Assert.Equal("1/2", Ui.Text(main, "players"));
-                Ui.Click(main, "playerUp");
-                Ui.Click(main, "playerUp");
+                Ui.Click(main, "playerUp", 2);
                 Assert.Equal("2/2", Ui.Text(main, "players"));
-                Ui.Click(main, "playerDown");
-                Ui.Click(main, "playerDown");
+                Ui.Click(main, "playerDown", 2);
                 Assert.Equal("1/2", Ui.Text(main, "players"));
                 Assert.Equal("3000", Ui.Text(main, "avg"));
             }

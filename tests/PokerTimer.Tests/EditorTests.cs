@@ -165,10 +165,7 @@ namespace PokerTimer.Tests
         {
             using (var main = Ui.Start())
             {
-                for (int i = 0; i < 4; i++)
-                {
-                    Ui.Click(main, "levelUp");
-                }
+                Ui.Click(main, "levelUp", 4);
                 Assert.Equal("Level 4 - Break", Ui.Text(main, "levelLabel"));
 
                 Ui.Click(main, "edit");

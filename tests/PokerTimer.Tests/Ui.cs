@@ -50,9 +50,12 @@ namespace PokerTimer.Tests
             return Find<Control>(root, name).Text;
         }
 
-        public static void Click(Control root, string name)
+        public static void Click(Control root, string name, int times = 1)
         {
-            Find<Button>(root, name).PerformClick();
+            for (int i = 0; i < times; i++)
+            {
+                Find<Button>(root, name).PerformClick();
+            }
             Application.DoEvents();
         }
 
