@@ -1353,7 +1353,6 @@ namespace PokerTimer
                 // being filled is then at RowCount - 2 with rank RowCount - 1. For example, with three
                 // places RowCount becomes 5 and the new place is rank 4.
                 payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[0].Value = payoutGrid.RowCount - 1;
-                payoutGridUpdate();
             });
         }
 
