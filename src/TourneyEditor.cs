@@ -213,14 +213,26 @@ namespace PokerTimer
                 bs.DataMember = "tourneys";
                 relation1BindingSource.DataMember = "Relation1";
                 relation2BindingSource.DataMember = "Relation2";
-                // Mono adds a place as soon as the new-row line is entered, so its share starts at
-                // 0 rather than empty, and it raises DataBindingComplete only on a new bind, so the
+                // A place is added as soon as the new-row line is entered, so its share starts at
+                // 0 rather than empty, and Mono raises DataBindingComplete only on a new bind, so the
                 // ranks, levels and total follow each removed row here, until the grids go.
                 dataColumn46.DefaultValue = 0;
                 payoutGrid.RowsRemoved += delegate { if (!Disposing) payoutGridUpdate(); };
                 blindsGrid.RowsRemoved += delegate { if (!Disposing) blindsGridUpdate(); };
                 payoutGrid.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) leaveLastRow(payoutGrid); };
                 blindsGrid.KeyDown += delegate (object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Delete) leaveLastRow(blindsGrid); };
+                // Mono's own new-row line adds rows nobody typed and breaks when it is left, so the
+                // editor adds the row itself (newRow) and drops it again if nothing is typed into it.
+                payoutGrid.CellEnter += delegate (object sender, DataGridViewCellEventArgs e) { newRow(payoutGrid, relation1BindingSource, e, payoutGrid_UserAddedRow); };
+                blindsGrid.CellEnter += delegate (object sender, DataGridViewCellEventArgs e) { newRow(blindsGrid, relation2BindingSource, e, blindsGrid_UserAddedRow); };
+                payoutGrid.CellEndEdit += delegate { payoutGrid.Tag = null; };
+                blindsGrid.CellEndEdit += delegate { blindsGrid.Tag = null; };
+                payoutGrid.RowLeave += delegate { dropUntyped(payoutGrid); };
+                blindsGrid.RowLeave += delegate { dropUntyped(blindsGrid); };
+                // Mono ends a grid's edit on Leave by disposing the box that has the keyboard focus,
+                // and then no click hands the focus on, so the control now active takes it here.
+                payoutGrid.Leave += delegate { dropUntyped(payoutGrid); BeginInvoke((MethodInvoker)delegate { if (ActiveControl != null) ActiveControl.Focus(); }); };
+                blindsGrid.Leave += delegate { dropUntyped(blindsGrid); BeginInvoke((MethodInvoker)delegate { if (ActiveControl != null) ActiveControl.Focus(); }); };
                 fInitialised = true;
             }
             finally
@@ -1347,41 +1359,63 @@ namespace PokerTimer
 
         void payoutGrid_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-            addedRow(payoutGrid, relation1BindingSource, e.Row, delegate
-            {
-                // Once the user types into the new-row line, the grid appends a fresh one. The row
-                // being filled is then at RowCount - 2 with rank RowCount - 1. For example, with three
-                // places RowCount becomes 5 and the new place is rank 4.
-                payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[0].Value = payoutGrid.RowCount - 1;
-            });
+            // Once the user types into the new-row line, the grid appends a fresh one. The row
+            // being filled is then at RowCount - 2 with rank RowCount - 1. For example, with three
+            // places RowCount becomes 5 and the new place is rank 4.
+            payoutGrid.Rows[payoutGrid.RowCount - 2].Cells[0].Value = payoutGrid.RowCount - 1;
         }
 
         /// <summary>
-        /// Mono raises UserAddedRow as soon as the new-row line is entered, and throws when an edit
-        /// ends on the uncommitted row it added. Entered with the mouse, the line passed is that
-        /// row. Entered from the keyboard, Mono has added a second, uncommitted row, passes an
-        /// unbound line and is not done yet, so the second row is dropped once it is. Either way
-        /// this leaves one new row, committed, at RowCount - 2 above the new-row line, and fills it.
+        /// Mono adds a row to the data as soon as its new-row line is entered, and throws or adds
+        /// more rows when the line is left again. So the line goes before Mono acts on it, and a
+        /// committed row takes its place with a fresh line below, which the UserAddedRow handler
+        /// fills as .NET does at the first keystroke. The grid's Tag holds that row until something
+        /// is typed into it, and a row before it that nothing was typed into goes.
         /// </summary>
-        private void addedRow(DataGridView grid, BindingSource source, DataGridViewRow row, MethodInvoker fill)
+        private void newRow(DataGridView grid, BindingSource source, DataGridViewCellEventArgs e, DataGridViewRowEventHandler added)
         {
-            if (row.DataBoundItem == null)
+            if (e.RowIndex == grid.NewRowIndex)
             {
-                BeginInvoke((MethodInvoker)delegate
-                {
-                    source.CancelEdit();
-                    fill();
-                    source.EndEdit();
-                });
-            }
-            else
-            {
-                source.EndEdit();
+                DataRowView untyped = (DataRowView)grid.Tag;
                 grid.AllowUserToAddRows = false;
-                grid.AllowUserToAddRows = true;
-                fill();
+                source.AddNew();
+                source.Position = source.Count - 1;
+                // Mono's grid would show the committed row a second time.
+                source.RaiseListChangedEvents = false;
                 source.EndEdit();
+                source.RaiseListChangedEvents = true;
+                grid.Tag = source.Current;
+                grid.AllowUserToAddRows = true;
+                added(grid, new DataGridViewRowEventArgs(grid.CurrentRow));
+                // The total and numbers were last worked out while the line was gone.
+                payoutGridUpdate();
+                blindsGridUpdate();
+                // Mono would add a row again if the grid's rows changed before it is done.
+                if (untyped != null)
+                {
+                    BeginInvoke((MethodInvoker)delegate { untyped.Delete(); });
+                }
             }
+        }
+
+        /// <summary>
+        /// Once the current cell or the focus has left the row that newRow added and nothing was
+        /// typed into it, the row goes again.
+        /// </summary>
+        private void dropUntyped(DataGridView grid)
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (grid.Tag != null && (grid.CurrentRow.DataBoundItem != grid.Tag || !grid.ContainsFocus))
+                {
+                    if (grid.CurrentRow.DataBoundItem == grid.Tag)
+                    {
+                        leaveLastRow(grid);
+                    }
+                    ((DataRowView)grid.Tag).Delete();
+                    grid.Tag = null;
+                }
+            });
         }
 
         private void payoutGrid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -1411,20 +1445,17 @@ namespace PokerTimer
         }
         void blindsGrid_UserAddedRow(object sender, DataGridViewRowEventArgs e)
         {
-            addedRow(blindsGrid, relation2BindingSource, e.Row, delegate
+            int i;
+            int rows = blindsGrid.RowCount;
+
+            blindsGrid.Rows[rows - 2].Cells[0].Value = rows - 1;
+
+            // Zeroes every data column so a new level never has empty cells for the level readers
+            // to meet.
+            for (i = 1; i < blindsGrid.ColumnCount; i++)
             {
-                int i;
-                int rows = blindsGrid.RowCount;
-
-                blindsGrid.Rows[rows - 2].Cells[0].Value = rows - 1;
-
-                // Zeroes every data column so a new level never has empty cells for the level readers
-                // to meet.
-                for (i = 1; i < blindsGrid.ColumnCount; i++)
-                {
-                    blindsGrid.Rows[rows - 2].Cells[i].Value = "0";
-                }
-            });
+                blindsGrid.Rows[rows - 2].Cells[i].Value = "0";
+            }
         }
 
         void blindsGrid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -1664,9 +1695,9 @@ namespace PokerTimer
         }
 
         /// <summary>
-        /// Mono moves the current cell onto a broken new-row line when the last row under it is
-        /// removed, and throws at the next move. So before the last row goes the current cell moves
-        /// up, and the row stays selected for the Delete key.
+        /// Mono moves the current cell onto the new-row line when the last row under it is removed,
+        /// which would add a row there in the middle of the removal. So before the last row goes the
+        /// current cell moves up, and the row stays selected for the Delete key.
         /// </summary>
         private void leaveLastRow(DataGridView grid)
         {

@@ -123,7 +123,7 @@ namespace PokerTimer.Tests
                 Assert.Equal(1, payout.Rows[0].Cells[0].Value);
                 Assert.Equal(20, payout.Rows[0].Cells[1].Value);
 
-                Ui.Select(blinds, 16);
+                Ui.Select(blinds, 15);
                 Ui.Click(main, "deleteLevel");
                 for (int i = 0; i < 16; i++)
                 {
@@ -131,11 +131,61 @@ namespace PokerTimer.Tests
                     Ui.Click(main, "deleteLevel");
                 }
                 Assert.Equal(1, blinds.RowCount - 1);
-                Assert.Equal("1 0 200000 400000 20 0", Level(blinds, 0));
+                Assert.Equal("1 0 100000 200000 20 0", Level(blinds, 0));
 
                 Ui.Select(Ui.Grid(main, "tourneyGrid"), 0, 0);
                 Ui.Select(Ui.Grid(main, "tourneyGrid"), 12, 0);
                 Assert.Equal(1, blinds.RowCount - 1);
+            }
+        }
+
+        [Fact]
+        public void PlacesAndLevelsTypedIntoTheNewRowLinesFollowEachOtherAndNoneIsAddedUntyped()
+        {
+            using (var main = OpenCopy())
+            {
+                var payout = Ui.Grid(main, "payoutGrid");
+                var blinds = Ui.Grid(main, "blindsGrid");
+                foreach (var share in new[] { "10", "5" })
+                {
+                    Ui.Select(payout, payout.NewRowIndex);
+                    Ui.Type(payout, payout.CurrentRow.Index, 1, share);
+                }
+                Ui.Select(payout, payout.NewRowIndex);
+                Assert.Equal("Total: 115 %", Ui.Text(main, "totalPayout"));
+                foreach (var time in new[] { "10", "5" })
+                {
+                    Ui.Select(blinds, blinds.NewRowIndex, 4);
+                    Ui.Type(blinds, blinds.CurrentRow.Index, 4, time);
+                }
+                Ui.Select(blinds, blinds.NewRowIndex);
+                Ui.Select(blinds, blinds.NewRowIndex);
+                Ui.Select(blinds, 14);
+
+                Assert.Equal(new object[] { 50, 30, 20, 10, 5 }, Enumerable.Range(0, payout.RowCount - 1).Select(r => payout.Rows[r].Cells[1].Value));
+                Assert.Equal(18, blinds.RowCount - 1);
+                Assert.Equal("17 0 0 0 10 0", Level(blinds, 16));
+                Assert.Equal("18 0 0 0 5 0", Level(blinds, 17));
+                Ui.Click(main, "playTourney");
+                var saved = XDocument.Load(Path.Combine(Ui.Home, "ELLERA", "ELLERA.xml")).Root;
+                Assert.Equal(3 + 11 * 10 + 5, saved.Elements("payout").Count());
+                Assert.Equal(12 * 16 + 18, saved.Elements("blinds").Count());
+            }
+        }
+
+        [Fact]
+        public void AButtonSelectedWhileACellIsEditedTakesTheKeyboardFocus()
+        {
+            using (var main = OpenCopy())
+            {
+                var blinds = Ui.Grid(main, "blindsGrid");
+                var insert = Ui.Find<Button>(main, "insertLevel");
+                Ui.Select(blinds, 1, 2);
+                blinds.BeginEdit(true);
+                Application.DoEvents();
+                insert.Select();
+                Application.DoEvents();
+                Assert.True(insert.Focused);
             }
         }
 

@@ -81,6 +81,7 @@ namespace PokerTimer.Tests
         /// </summary>
         public static void Select(DataGridView grid, int row, int column = 1)
         {
+            grid.Focus();
             grid.CurrentCell = grid.Rows[row].Cells[column];
             Application.DoEvents();
         }
