@@ -1325,7 +1325,7 @@ namespace PokerTimer
                 payout1.Text = p + " Points";
 
                 // Places past ted.MaxPayout show zero instead of reading the payout table.
-                if (_payoutIndex + 1 > ted.MaxPayout)
+                if (_payoutIndex + 1 >= ted.MaxPayout)
                 {
                     payout2.Text = "0 Points";
                 }
@@ -1335,7 +1335,7 @@ namespace PokerTimer
                     payout2.Text = p + " Points";
                 }
 
-                if (_payoutIndex + 2 > ted.MaxPayout)
+                if (_payoutIndex + 2 >= ted.MaxPayout)
                 {
                     payout3.Text = "0 Points";
                 }
@@ -1355,7 +1355,7 @@ namespace PokerTimer
                 n = ted.Payout(_payoutIndex) * pool / 100;
                 payout1.Text = ted.Currency + " " + n;
 
-                if (_payoutIndex + 1 > ted.MaxPayout)
+                if (_payoutIndex + 1 >= ted.MaxPayout)
                 {
                     payout2.Text = ted.Currency + " 0";
                 }
@@ -1365,7 +1365,7 @@ namespace PokerTimer
                     payout2.Text = ted.Currency + " " + n;
                 }
 
-                if (_payoutIndex + 2 > ted.MaxPayout)
+                if (_payoutIndex + 2 >= ted.MaxPayout)
                 {
                     payout3.Text = ted.Currency + " 0";
                 }
@@ -1506,7 +1506,7 @@ namespace PokerTimer
             int width = ClientSize.Width - playersLabel.Width;
             int height = playersLabel.Height * 10;
 
-            if (imageRatio < (width / height))
+            if (imageRatio < ((float)width / height))
             {
                 img.Top = (int)(280 * ratioV);
                 img.Height = (int)(325 * ratioV);
@@ -1568,9 +1568,11 @@ namespace PokerTimer
             text = "";
             try
             {
-                // A failed request returns null. Split then throws, and the outer catch skips all
-                // downloads after the old files are already deleted.
+                // A failed request returns null. Split then throws before the old files are
+                // deleted, and the outer catch keeps them for the slideshow.
                 text = DownloadHTMLPage("http://www.tablewright.example/timer/images/latest_images_win.php");
+                char[] separator = new char[] { '\n' };
+                string[] lines = text.Split(separator);
 
                 /*
                  * delete all files in the directory
@@ -1593,8 +1595,6 @@ namespace PokerTimer
                 /*
                  * download images to local directory 
                  */
-                char[] separator = new char[] { '\n' };
-                string[] lines = text.Split(separator);
                 string filename;
 
                 for (i = 0; i < lines.Length; i++)
@@ -1670,7 +1670,7 @@ namespace PokerTimer
         }
         private void levelDown_Click(object sender, EventArgs e)
         {
-            if (_level > 1)
+            if (_level > 1 || _onBreak)
             {
                 // This mirrors levelUp_Click. Leaving a break goes back to its own level. Stepping
                 // back from a level lands on the previous level's break if it has one.
@@ -1936,6 +1936,7 @@ namespace PokerTimer
             {
                 // At the end of the list the enumerator is rebuilt and starts again from the first
                 // file. Any load failure, such as a removed file, just skips this tick.
+                Image old = img.Image;
                 if (_enum.MoveNext())
                 {
                     img.Image = Image.FromFile(_enum.Current.ToString());
@@ -1951,6 +1952,8 @@ namespace PokerTimer
                     img.Visible = true;
                     resize();
                 }
+                // The replaced picture is released, so its file and graphics handle are not held.
+                old.Dispose();
             }
             catch (Exception)
             {
@@ -2053,6 +2056,19 @@ namespace PokerTimer
                     Console.WriteLine("Exception caught in process: {0}", ex.ToString());
                     // Callers get null on any failure, with no exception.
                     result = null;
+                    if (webRes == null && e is System.Net.WebException)
+                    {
+                        webRes = ((System.Net.WebException)e).Response;
+                    }
+                }
+                finally
+                {
+                    // The response, and with it its stream and connection, is released on an
+                    // error status or a failed read too.
+                    if (webRes != null)
+                    {
+                        webRes.Close();
+                    }
                 }
             }
 

@@ -120,7 +120,7 @@ namespace PokerTimer
         {
             int a = 0;
 
-            if (level < payoutGrid.RowCount)
+            if (level < MaxPayout)
             {
                 a = Convert.ToInt32(payoutGrid.Rows[level].Cells[1].Value);
             }
@@ -136,7 +136,7 @@ namespace PokerTimer
         public int Break (int level)
         {
             int a = 0;
-            if (level < blindsGrid.RowCount)
+            if (level < MaxLevel)
             {
                 a = Convert.ToInt32(blindsGrid.Rows[level].Cells[5].Value);
             }
@@ -153,7 +153,7 @@ namespace PokerTimer
         public int Time(int level)
         {
             int a = 0;
-            if (level < blindsGrid.RowCount)
+            if (level < MaxLevel)
             {
                 a = Convert.ToInt32(blindsGrid.Rows[level].Cells[4].Value);
             }
@@ -171,7 +171,7 @@ namespace PokerTimer
         public string Blinds(int level)
         {
             string a;
-            if (level < blindsGrid.RowCount)
+            if (level < MaxLevel)
             {
                 a = blindsGrid.Rows[level].Cells[2].Value.ToString() + "/" + blindsGrid.Rows[level].Cells[3].Value.ToString();
             }
@@ -188,7 +188,7 @@ namespace PokerTimer
         public string Ante(int level)
         {
             string a;
-            if (level < blindsGrid.RowCount)
+            if (level < MaxLevel)
             {
                 a = blindsGrid.Rows[level].Cells[1].Value.ToString();
             }

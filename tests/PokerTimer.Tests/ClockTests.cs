@@ -112,6 +112,9 @@ namespace PokerTimer.Tests
                 Assert.Equal("Level 16", Ui.Text(main, "levelLabel"));
                 Assert.Equal("Final Level", Ui.Text(main, "next"));
                 Assert.Equal("200000/400000", Ui.Text(main, "blinds"));
+                var ted = Ui.Find<TourneyEditor>(main, "ted");
+                Assert.Equal("-1", ted.Blinds(16));
+                Assert.Equal(-1, ted.Time(16));
             }
         }
 
@@ -181,8 +184,10 @@ namespace PokerTimer.Tests
                 Ui.Click(main, "copyTourney");
                 Ui.Delete(Ui.Grid(main, "payoutGrid"), 2);
                 Ui.Click(main, "playTourney");
-                Assert.Equal("$ 6", Ui.Text(main, "payout2"));
+                Ui.Click(main, "entriesUp", 8);
+                Assert.Equal("$ 30", Ui.Text(main, "payout2"));
                 Assert.Equal("$ 0", Ui.Text(main, "payout3"));
+                Assert.Equal(-1, Ui.Find<TourneyEditor>(main, "ted").Payout(2));
 
                 Ui.Click(main, "edit");
                 Ui.Select(Ui.Grid(main, "tourneyGrid"), 1, 0);
