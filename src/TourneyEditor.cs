@@ -95,22 +95,22 @@ namespace PokerTimer
         /// TextChanged handler. MaxLength 8 caps a value at 99,999,999, which is inside int range.
         /// Convert throws on any other non-number.
         /// </summary>
-        public int BuyinCash { get { int i = Convert.ToInt32(buyinCash.Text); return i; } }
-        public int BuyinChips { get { int i = Convert.ToInt32(buyinChips.Text); return i; } }
-        public int RebuyCash { get { int i = Convert.ToInt32(rebuyCash.Text); return i; } }
-        public int RebuyChips { get { int i = Convert.ToInt32(rebuyChips.Text); return i; } }
-        public int AddonCash { get { int i = Convert.ToInt32(addonCash.Text); return i; } }
-        public int AddonChips { get { int i = Convert.ToInt32(addonChips.Text); return i; } }
-        public int CashAdded { get { int i = Convert.ToInt32(cashAdded.Text); return i; } }
-        public string Title { get { string s = tourneyTitle.Text; return s; } }
-        public string Currency { get { string s = currency.Text; return s; } }
-        public bool UsePoints { get { bool p = usePoints.Checked; return p; } }
+        public int BuyinCash { get { return Convert.ToInt32(buyinCash.Text); } }
+        public int BuyinChips { get { return Convert.ToInt32(buyinChips.Text); } }
+        public int RebuyCash { get { return Convert.ToInt32(rebuyCash.Text); } }
+        public int RebuyChips { get { return Convert.ToInt32(rebuyChips.Text); } }
+        public int AddonCash { get { return Convert.ToInt32(addonCash.Text); } }
+        public int AddonChips { get { return Convert.ToInt32(addonChips.Text); } }
+        public int CashAdded { get { return Convert.ToInt32(cashAdded.Text); } }
+        public string Title { get { return tourneyTitle.Text; } }
+        public string Currency { get { return currency.Text; } }
+        public bool UsePoints { get { return usePoints.Checked; } }
        
         /// <summary>
         /// RowCount also counts the grid's new-row line, so this is the number of real levels.
         /// </summary>
-        public int MaxLevel{ get { int l = (blindsGrid.RowCount - 1); return l; } }
-        public int MaxPayout { get { int l = (payoutGrid.RowCount - 1); return l; } }
+        public int MaxLevel{ get { return blindsGrid.RowCount - 1; } }
+        public int MaxPayout { get { return payoutGrid.RowCount - 1; } }
  
         /// <summary>
         /// level must be 0 or more. Past the last row the result is -1. The share is in column 1,
@@ -267,11 +267,7 @@ namespace PokerTimer
         {
             if (this.components != null)
             {
-                IDisposable disposable = this.components;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                this.components.Dispose();
             }
         }
 
@@ -1115,7 +1111,7 @@ namespace PokerTimer
         {
             int row;
             int totalP = 0;
-            string percent = null;
+            string percent;
 
             // Rows 0 to 11 of the tourney list are the built-in structures made by newDataSet, so
             // only copies at position 12 and beyond get editable shares and deletable places.
@@ -1131,7 +1127,6 @@ namespace PokerTimer
                 payoutGrid.AllowUserToDeleteRows = false;
             }
 
-            totalP = 0;
             if (usePoints.Checked)
             {
                 percent = "Points";
@@ -1201,9 +1196,8 @@ namespace PokerTimer
         private void newDataSet()
         {
             int i, j;
-            String title_text = null;
+            String title_text = "Cash Game";
 
-            title_text = "Cash Game";
             // The id column auto-increments from 0, so Cash Game gets id 0 and the eleven
             // tournaments after it get ids 1 to 11. The payout and blinds rows below use those ids
             // as pid. String values are converted to the typed columns by the DataTable.
@@ -1265,9 +1259,7 @@ namespace PokerTimer
 
         void TourneyEditor_Load(object sender, EventArgs e)
         {
-            string priv_dir = null;
-
-            priv_dir = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string priv_dir = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             // Mono on Linux takes "\" as part of a file name, so folders are joined portably.
             priv_dir = System.IO.Path.Combine(priv_dir, "ELLERA");
             _filename = System.IO.Path.Combine(priv_dir, "ELLERA.xml");
