@@ -1234,8 +1234,7 @@ namespace PokerTimer
              * Total Chips
              */
             int n;
-            n = _entries; //total entries
-            players.Text = _players + "/" + n;
+            players.Text = _players + "/" + _entries;
             rebuys.Text = "" + _rebuys;
             addons.Text = "" + _addons;
             // Total chips are entries times the buy-in stack, plus rebuys and add-ons at their own
@@ -1494,7 +1493,7 @@ namespace PokerTimer
             // The progress bar is laid out from the clock's new bounds, so it must follow
             // autoPlace(clock).
             progress.Top = clock.Top + clock.Height;
-            progress.Width = (int)(clock.Width / 3) * 2;
+            progress.Width = (clock.Width / 3) * 2;
             progress.Left = clock.Left + (clock.Width / 2) - (progress.Width / 2);
 
             /*
@@ -1982,24 +1981,19 @@ namespace PokerTimer
         }
         private void DownloadFile(string _URL, string _SaveAs)
         {
-            Exception ex = null;
+            System.Net.WebClient _WebClient = null;
+            try
             {
-                System.Net.WebClient _WebClient = null;
-                try
-                {
-                    // Open a connection
-                    _WebClient = new System.Net.WebClient();
+                // Open a connection
+                _WebClient = new System.Net.WebClient();
 
-                    // Failures are only written to the console. Callers can't tell a failed
-                    // download from one that worked.
-                    _WebClient.DownloadFile(_URL, _SaveAs);
-                }
-                catch (Exception e)
-                {
-                    ex = e;
-                    Console.WriteLine("Exception caught in process: {0}", ex.ToString());
-                }
-
+                // Failures are only written to the console. Callers can't tell a failed
+                // download from one that worked.
+                _WebClient.DownloadFile(_URL, _SaveAs);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Exception caught in process: {0}", e.ToString());
             }
         }
         private string DownloadHTMLPage(string _URL)
@@ -2011,64 +2005,54 @@ namespace PokerTimer
             System.Net.WebResponse webRes = null;
 
             string result = null;
-            webReq = null;
-            webRes = null;
-            receiveStream = null;
-            reader = null;
 
-            Exception ex = null;
+            try
             {
+                // Open a connection
+                webReq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(_URL);
+
+                // You can also specify additional header values like 
+                // the user agent or the referer:
+                webReq.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1)";
+                webReq.Referer = "http://www.google.com/";
+                // This sets a 10 s limit on the request.
+                webReq.Timeout = 10000;
+
+
+                // Request response:
+                webRes = webReq.GetResponse();
+
+                // Open data stream:
+                receiveStream = webRes.GetResponseStream();
+
+                // Create reader object:
+                reader = new System.IO.StreamReader(receiveStream);
+
+                // Read the entire stream content:
+                result = reader.ReadToEnd();
+
+                // Cleanup
+                reader.Close();
+                receiveStream.Close();
+                webRes.Close();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Exception caught in process: {0}", e.ToString());
+                // Callers get null on any failure, with no exception.
                 result = null;
-
-                try
+                if (webRes == null && e is System.Net.WebException)
                 {
-                    // Open a connection
-                    webReq = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(_URL);
-
-                    // You can also specify additional header values like 
-                    // the user agent or the referer:
-                    webReq.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1)";
-                    webReq.Referer = "http://www.google.com/";
-                    // This sets a 10 s limit on the request.
-                    webReq.Timeout = 10000;
-
-
-                    // Request response:
-                    webRes = webReq.GetResponse();
-
-                    // Open data stream:
-                    receiveStream = webRes.GetResponseStream();
-
-                    // Create reader object:
-                    reader = new System.IO.StreamReader(receiveStream);
-
-                    // Read the entire stream content:
-                    result = reader.ReadToEnd();
-
-                    // Cleanup
-                    reader.Close();
-                    receiveStream.Close();
+                    webRes = ((System.Net.WebException)e).Response;
+                }
+            }
+            finally
+            {
+                // The response, and with it its stream and connection, is released on an
+                // error status or a failed read too.
+                if (webRes != null)
+                {
                     webRes.Close();
-                }
-                catch (Exception e)
-                {
-                    ex = e;
-                    Console.WriteLine("Exception caught in process: {0}", ex.ToString());
-                    // Callers get null on any failure, with no exception.
-                    result = null;
-                    if (webRes == null && e is System.Net.WebException)
-                    {
-                        webRes = ((System.Net.WebException)e).Response;
-                    }
-                }
-                finally
-                {
-                    // The response, and with it its stream and connection, is released on an
-                    // error status or a failed read too.
-                    if (webRes != null)
-                    {
-                        webRes.Close();
-                    }
                 }
             }
 
