@@ -2034,7 +2034,6 @@ namespace PokerTimer
                 // Cleanup
                 reader.Close();
                 receiveStream.Close();
-                webRes.Close();
             }
             catch (Exception e)
             {
